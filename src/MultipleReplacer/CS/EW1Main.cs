@@ -1,0 +1,7 @@
+using System.Runtime.CompilerServices;
+using System.Windows;
+
+namespace MultipleReplacer
+{
+    public class EW1Main { }
+}
