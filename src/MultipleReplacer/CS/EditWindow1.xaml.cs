@@ -43,9 +43,9 @@ namespace MultipleReplacer
             var num2 = caretIndex - characterIndexFromLineIndex;
             var length2 = this.EW1TBox.Text.Length;
             var sbarPart1Str =
-                string.Format(Resources.EW_SB_Row, $" {lineIndexFromCharacterIndex + 1} / {lineCount}");
-            var sbarPart2Str = string.Format(Resources.EW_SB_Column, $" {num2} / {lineLength}");
-            var sbarPart3Str = string.Format(Resources.EW_SB_StrCount, $" {caretIndex} / {length2}");
+                string.Format(Properties.Resources.EW_SB_Row, $" {lineIndexFromCharacterIndex + 1} / {lineCount}");
+            var sbarPart2Str = string.Format(Properties.Resources.EW_SB_Column, $" {num2} / {lineLength}");
+            var sbarPart3Str = string.Format(Properties.Resources.EW_SB_StrCount, $" {caretIndex} / {length2}");
             this.TBItem1.Text = sbarPart1Str;
             this.TBItem2.Text = sbarPart2Str;
             this.TBItem3.Text = sbarPart3Str;
