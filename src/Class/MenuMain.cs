@@ -151,6 +151,7 @@ namespace MultipleReplacer
                             param.UC_01.TBox02.Select(param.UC_01.TBox01.SelectionStart, TB_SelText.Length);
                             param.UC_01.TBox02.SelectedText = NewStr;
                             param.SB_TextBlock02.Text = string.Format("[" + Properties.Resources.SB_TextBlock2 + "]", SelMatchCount);
+                            MatchCount = SelMatchCount;
                         }
                     },
                     param =>

@@ -103,6 +103,8 @@ namespace MultipleReplacer
             //  Clear data grid
             //----------------------------------------
             ClearDG();
+            if (UC02Main.IsDGModify == true)
+                return;
 
             //----------------------------------------
             //  XML file to quote as data grid
