@@ -1,13 +1,8 @@
-#nullable disable
 using MultipleReplacer.Properties;
 using System;
-using System.CodeDom;
-using System.CodeDom.Compiler;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -196,7 +191,7 @@ public class UC02Main : INotifyPropertyChanged
             {
                 (string NewStr, int MatchCount) = _textPart.TextRegexReplace(MRepTextSelected, MW.UC_02.TBox03.Text,
                     MW.UC_02.TBox05.Text, MW.UC_02.CBox02.IsChecked.Value);
-                ce(NewStr, MatchCount);
+                ReplaceSelection(NewStr, MatchCount);
             }
             else
             {
@@ -213,7 +208,7 @@ public class UC02Main : INotifyPropertyChanged
             {
                 (string NewStr, int MatchCount) = _textPart.TextReplace2(MRepTextSelected, MW.UC_02.TBox03.Text,
                     MW.UC_02.TBox04.Text, MW.UC_02.TBox05.Text, MW.UC_02.CBox02.IsChecked.Value);
-                ce(NewStr, MatchCount);
+                ReplaceSelection(NewStr, MatchCount);
             }
             else
             {
@@ -226,9 +221,9 @@ public class UC02Main : INotifyPropertyChanged
         }
         else if (MRepTextSelected != "")
         {
-            (string str1, int MatchCount1) = _textPart.TextReplace(MRepTextSelected, MW.UC_02.TBox03.Text,
+            (string NewStr, int MatchCount) = _textPart.TextReplace(MRepTextSelected, MW.UC_02.TBox03.Text,
                 MW.UC_02.TBox05.Text, MW.UC_02.CBox02.IsChecked.Value);
-            ce(str1, MatchCount1);
+            ReplaceSelection(NewStr, MatchCount);
         }
         else
         {
@@ -243,7 +238,7 @@ public class UC02Main : INotifyPropertyChanged
             MessageBox.Show(Resources.MesBox_NonWord, "Non word", MessageBoxButton.OK,
                 MessageBoxImage.Asterisk);
 
-        void ce(string NewStr, int MatchCount)
+        void ReplaceSelection(string NewStr, int MatchCount)
         {
             MW.UC_01.TBox02.Text = MRepTextBox01;
             MW.UC_01.TBox02.Select(MW.UC_01.TBox01.SelectionStart, MRepTextSelected.Length);
@@ -314,22 +309,22 @@ public class UC02Main : INotifyPropertyChanged
         var ErrMsg = "";
         if (MRepTextSelected != "")
         {
-            (string NewStr, int MatchCount, string m1) =
+            (string NewStr, int MatchCount, string missingStr) =
                 _textPart.TextMltReplace(MRepTextSelected, MW.UC_02.CBox02.IsChecked.Value);
             MW.UC_01.TBox02.Text = MRepTextBox01;
             MW.UC_01.TBox02.Select(MW.UC_01.TBox01.SelectionStart, MRepTextSelected.Length);
             MW.UC_01.TBox02.SelectedText = NewStr;
             MW.SB_TextBlock02.Text = string.Format("[" + Resources.SB_TextBlock2 + "]", MatchCount);
-            ErrMsg = m1;
+            ErrMsg = missingStr;
             MW.UC_01.TBox02.Select(MW.UC_01.TBox01.SelectionStart, NewStr.Length);
         }
         else
         {
-            (string NewStr, int MatchCount, string m1) =
+            (string NewStr, int MatchCount, string missingStr) =
                 _textPart.TextMltReplace(MRepTextBox01, MW.UC_02.CBox02.IsChecked.Value);
             MW.UC_01.TBox02.Text = NewStr;
             MW.SB_TextBlock02.Text = string.Format("[" + Resources.SB_TextBlock2 + "]", MatchCount);
-            ErrMsg = m1;
+            ErrMsg = missingStr;
         }
 
         if (ErrMsg != "")
