@@ -53,12 +53,12 @@ namespace MultipleReplacer
             }
 
             var characterIndexFromLineIndex = textBox.GetCharacterIndexFromLineIndex(lineIndexFromCharacterIndex);
-            var num2 = caretIndex - characterIndexFromLineIndex;
-            var length2 = textBox.Text.Length;
+            var column = caretIndex - characterIndexFromLineIndex;
+            var textLength = textBox.Text.Length;
             var sbarPart1Str =
                 string.Format(Properties.Resources.EW_SB_Row, $" {lineIndexFromCharacterIndex + 1} / {lineCount}");
-            var sbarPart2Str = string.Format(Properties.Resources.EW_SB_Column, $" {num2} / {lineLength}");
-            var sbarPart3Str = string.Format(Properties.Resources.EW_SB_StrCount, $" {caretIndex} / {length2}");
+            var sbarPart2Str = string.Format(Properties.Resources.EW_SB_Column, $" {column} / {lineLength}");
+            var sbarPart3Str = string.Format(Properties.Resources.EW_SB_StrCount, $" {caretIndex} / {textLength}");
             this.TBItem1.Text = sbarPart1Str;
             this.TBItem2.Text = sbarPart2Str;
             this.TBItem3.Text = sbarPart3Str;

@@ -11,11 +11,11 @@ namespace MultipleReplacer
 
         public static string ReadTextFile(string path)
         {
-            string rLut = "";
+            string result = "";
 
             try
             {
-                rLut = ReadTextFile(path, out ECD);
+                result = ReadTextFile(path, out ECD);
             }
             catch (Exception ExWindow)
             {
@@ -24,7 +24,7 @@ namespace MultipleReplacer
                     MessageBoxButton.OK, MessageBoxImage.Warning);
             }
 
-            return rLut;
+            return result;
         }
 
         private static string ReadTextFile(string path, out Encoding enc)
@@ -46,15 +46,15 @@ namespace MultipleReplacer
             var buf = File.ReadAllBytes(path);
             foreach (var cp in encodings)
             {
-                Encoding ibc = GenEnc(cp);
-                string txt = ibc.GetString(buf);
+                Encoding encoding = GenEnc(cp);
+                string txt = encoding.GetString(buf);
                 int errcount = Encoding.UTF8.GetByteCount(txt);
 
                 if (errcount < fewestErrors)
                 {
                     fewestErrors = errcount;
                     bestTxt = txt;
-                    enc = ibc;
+                    enc = encoding;
                 }
             }
 
