@@ -71,7 +71,7 @@ namespace MultipleReplacer
             //  Select format and default file location to open
             //----------------------------------------
             ofd.InitialDirectory = string.IsNullOrEmpty(MRepCfg.FileDir) ? null : MRepCfg.FileDir;
-            ofd.DefaultExt = ".mrpml";
+            ofd.DefaultExt = MRepCfg.FileExtension;
             ofd.Filter = "MRPML file|*.mrpml|XML file|*.xml|All File|*.*";  
             ofd.FileName = string.IsNullOrEmpty(MRepCfg.FileName) ? null : MRepCfg.FileName;
 
@@ -266,7 +266,7 @@ namespace MultipleReplacer
             //----------------------
             saveDialog.InitialDirectory = MRepCfg.FileDir;
 
-            saveDialog.DefaultExt = ".mrpml";
+            saveDialog.DefaultExt = MRepCfg.FileExtension;
             saveDialog.Filter = "MRPML file|*.mrpml|XML file|*.xml|All File|*.*";
 
             saveDialog.FileName = string.IsNullOrWhiteSpace(MRepCfg.FileName) ? Properties.Resources.Dialog_Save_FileName : MRepCfg.FileName;
