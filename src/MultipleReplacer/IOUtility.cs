@@ -38,7 +38,7 @@ namespace MultipleReplacer
 
         public static T Deserialize<T>(string filePath)
         {
-                _semaphore.WaitAsync();
+            _semaphore.Wait();
             try
             {
                 var xmlSerializer = new XmlSerializer(typeof(T));

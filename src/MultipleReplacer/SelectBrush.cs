@@ -56,6 +56,8 @@ namespace MultipleReplacer
                 //[MessageBox.Show( <<Message>>, <<MessageBox Title>>, <<Button Contorol>>, <<Button Icon>>);]
                 MessageBox.Show(ExWindow.Message, "Component - Style",
                     MessageBoxButton.OK, MessageBoxImage.Warning);
+                Application.Current.Resources.MergedDictionaries.Remove(rd);
+                return;
             }
 
             MRepCfg.STYLE_COLOR = BrushName;

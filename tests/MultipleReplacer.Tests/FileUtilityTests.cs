@@ -44,6 +44,40 @@ namespace MultipleReplacer.Tests
             }
         }
 
+        // A row whose save stops until the gate opens, so that the save holds the file lock
+        public class SlowRow
+        {
+            public static readonly System.Threading.ManualResetEventSlim Gate = new System.Threading.ManualResetEventSlim();
+            public string ReplaceStr { get { Gate.Wait(); return "x"; } set { } }
+        }
+
+        [Fact]
+        public async Task Deserialize_WaitsForASaveInProgress()
+        {
+            var rows = new ObservableCollection<Row> { new Row { SearchStrTop = "a", ReplaceStr = "b" } };
+            string loadPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mrpml");
+            string savePath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mrpml");
+            try
+            {
+                await FileUtility.SerializeAsync(rows, loadPath);
+                FileUtility.Deserialize<ObservableCollection<Row>>(loadPath);
+
+                Task save = FileUtility.SerializeAsync(new SlowRow(), savePath);
+                var load = Task.Run(() => FileUtility.Deserialize<ObservableCollection<Row>>(loadPath));
+
+                Assert.False(load.Wait(1000));
+                SlowRow.Gate.Set();
+                await save;
+                Assert.Equal("b", (await load)[0].ReplaceStr);
+            }
+            finally
+            {
+                SlowRow.Gate.Set();
+                File.Delete(loadPath);
+                File.Delete(savePath);
+            }
+        }
+
         private static (bool, string, string, string, bool) Tuple(Row r) =>
             (r.RepChk, r.SearchStrTop, r.SearchStrEnd, r.ReplaceStr, r.IsRegex);
     }
